@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public interface IEditorMultiTargetBehaviour :
+                           IEditorDataSetTrackableBehaviour,
+                           IEditorTrackableBehaviour
+{
+    void InitializeMultiTarget(MultiTarget multiTarget);
+}

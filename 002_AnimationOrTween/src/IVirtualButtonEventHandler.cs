@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public interface IVirtualButtonEventHandler
+{
+    void OnButtonPressed(VirtualButtonBehaviour vb);
+    void OnButtonReleased(VirtualButtonBehaviour vb);
+}
