@@ -24,11 +24,6 @@ namespace UnityEngine
 			if (quit)
 				return;
 			time += dt;
-			foreach (var b in Live<MonoBehaviour> ())
-				if (!b.started && Runs (b)) {
-					b.started = true;
-					Invoke (b, "Start");
-				}
 			Send ("Update");
 			foreach (var a in Live<Animation> ())
 				a.Advance (dt);
@@ -46,9 +41,15 @@ namespace UnityEngine
 			GUI.click = null;
 		}
 
-		// Calls the message on every started script of an active object, as it stands at each call.
+		// Calls the message on every script of an active object, as it stands at each call; scripts that
+		// have not started (new, or shown since the last message) get Start first.
 		public static void Send (string message)
 		{
+			foreach (var b in Live<MonoBehaviour> ())
+				if (!b.started && Runs (b)) {
+					b.started = true;
+					Invoke (b, "Start");
+				}
 			foreach (var b in Live<MonoBehaviour> ())
 				if (b.started && Runs (b))
 					Invoke (b, message);
