@@ -306,9 +306,9 @@ namespace UnityEngine
 		public static bool Button (Rect position, string text) => click is Vector2 c && position.Contains (c);
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began }
 
-	public enum KeyCode { None, Escape }
+	public enum KeyCode { Escape }
 
 	public struct Touch
 	{
