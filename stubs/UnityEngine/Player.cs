@@ -31,7 +31,7 @@ namespace UnityEngine
 			Send ("OnGUI");
 			foreach (var d in destroys.Where (d => d.at <= time).ToList ()) {
 				destroys.Remove (d);
-				foreach (var o in objects.Where (o => o.transform.IsChildOf (((GameObject)d.obj).transform)).ToList ()) {
+				foreach (var o in ((GameObject)d.obj).WithDescendants ()) {
 					o.destroyed = true;
 					objects.Remove (o);
 				}

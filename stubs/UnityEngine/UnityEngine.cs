@@ -46,9 +46,12 @@ namespace UnityEngine
 
 		public void SetActiveRecursively (bool state)
 		{
-			foreach (var o in Player.objects.Where (o => o.transform.IsChildOf (transform)))
+			foreach (var o in WithDescendants ())
 				o.active = state;
 		}
+
+		// This object and every object under it, in scene order.
+		internal List<GameObject> WithDescendants () => Player.objects.Where (o => o.transform.IsChildOf (transform)).ToList ();
 
 		public void SendMessage (string methodName)
 		{
@@ -72,7 +75,7 @@ namespace UnityEngine
 
 		// This object's components and those of all its descendants.
 		public T[] GetComponentsInChildren<T> () where T : Component =>
-			Player.objects.Where (o => o.transform.IsChildOf (transform)).SelectMany (o => o.GetComponents<T> ()).ToArray ();
+			gameObject.WithDescendants ().SelectMany (o => o.GetComponents<T> ()).ToArray ();
 	}
 
 	public class Transform : Component
