@@ -73,7 +73,7 @@ public class AnimationManager : MonoBehaviour
 		}
 	}
 
-	private void PLayAnimation (string animName)
+	private void PlayAnimation (string animName)
 	{
 
 		//Check if current animation is already playing 

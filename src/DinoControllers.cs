@@ -8,14 +8,14 @@ public class DinoControllers : MonoBehaviour {
 
 	public GameObject gameObj2Anim ;
 
-	private AnimationManager animMgrScrit ;
+	private AnimationManager animMgrScript ;
 
 	void Start ()
 	{
-		// On a failed lookup every button throws, because animMgrScrit is left null.
+		// On a failed lookup every button throws, because animMgrScript is left null.
 		if (gameObj2Anim != null) {
-			animMgrScrit = gameObj2Anim.GetComponent<AnimationManager>();
-			if (animMgrScrit == null ) {
+			animMgrScript = gameObj2Anim.GetComponent<AnimationManager>();
+			if (animMgrScript == null ) {
 				Debug.LogError("Animation manager script was not found in the target game object to animate1");
 				return ;
 			}
@@ -27,13 +27,13 @@ public class DinoControllers : MonoBehaviour {
 	
 	public void LookLeft ()
 	{
-		animMgrScrit.TriggerAnimation ("LookLeft2Idle");
+		animMgrScript.TriggerAnimation ("LookLeft2Idle");
 		GA_Design.NewEvent ("DinoControllers:DinoLookLeft:viaButtons", 1f);
 	}
 
 	public void LookRight ()
 	{
-		animMgrScrit.TriggerAnimation ("LookRight2Idle");
+		animMgrScript.TriggerAnimation ("LookRight2Idle");
 		GA_Design.NewEvent ("DinoControllers:DinoLookRight:viaButtons", 1f);
 	}
 
@@ -42,13 +42,13 @@ public class DinoControllers : MonoBehaviour {
 	/// </summary>
 	public void LookJump ()
 	{
-		animMgrScrit.TriggerAnimation ("FullJunp2Idle");
+		animMgrScript.TriggerAnimation ("FullJunp2Idle");
 		GA_Design.NewEvent ("DinoControllers:DinoJump:viaButtons", 1f);
 	}
 
 	public void Attack ()
 	{
-		animMgrScrit.TriggerAnimation ("Attack");
+		animMgrScript.TriggerAnimation ("Attack");
 		GA_Design.NewEvent ("DinoControllers:DinoAttack:viaButtons", 1f);
 	}
 

@@ -12,12 +12,12 @@ public class UIManager : MonoBehaviour
 	public UIPanel instrucPanel ;
 	public UIPanel trackablePanel;
 
-	private CustomTrackableEventHandler trckbleEvenHnldr;
+	private CustomTrackableEventHandler trackableEventHandler;
 
 	void Start ()
 	{
 		//Components
-		trckbleEvenHnldr = GetComponent<CustomTrackableEventHandler>();
+		trackableEventHandler = GetComponent<CustomTrackableEventHandler>();
 
 		//Check that the ui panels have been assigned
 		if (hudPanel != null && dinoInfoPanel != null && instrucPanel != null) {
@@ -34,14 +34,14 @@ public class UIManager : MonoBehaviour
 	{
 		
 		//Invoke the hide trackable lost panel function when the trackable is lost
-		if (trckbleEvenHnldr.trackableStatus == false && trackablePanel.gameObject.active == false) {
+		if (trackableEventHandler.trackableStatus == false && trackablePanel.gameObject.active == false) {
 		//If the instructions panel is not shown
 		if(instrucPanel.gameObject.active == false)
 		{	
 			uiOnTrackableLost();
 			showPanel(trackablePanel,true);
 		}
-		}else if (trckbleEvenHnldr.trackableStatus == true) {
+		}else if (trackableEventHandler.trackableStatus == true) {
 			//Check what panel uis are shown on trackable found case 
 			if (instrucPanel.gameObject.active == false) {
 				// The HUD comes back whenever tracking is found, unless the instructions panel is
