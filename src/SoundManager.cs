@@ -32,7 +32,7 @@ public class SoundManager : MonoBehaviour {
 		dinoAudioSrc = gameObject.AddComponent<AudioSource>();
 
 		dinoAudioSrc.playOnAwake = false ;
-		dinoAudioSrc.volume = (float)0.75 ;
+		dinoAudioSrc.volume = 0.75f ;
 
 		if(ambientSoundClip != null)
 		{
@@ -42,7 +42,7 @@ public class SoundManager : MonoBehaviour {
 			// A larger priority number is lower importance, so on a busy device the ambient loop
 			// is cut before the effects.
 			ambientAudioSrc.priority = 200;
-			ambientAudioSrc.volume = (float)0.15 ;
+			ambientAudioSrc.volume = 0.15f ;
 			ambientAudioSrc.loop = true ;
 			ambientAudioSrc.playOnAwake = false ;
 
